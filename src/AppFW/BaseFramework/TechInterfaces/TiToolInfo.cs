@@ -1,0 +1,8 @@
+namespace Valdano.DradaRio.AppFW.BaseFramework.TechInterfaces {
+
+    /// <summary>
+    /// A tool of a tool arrangement.
+    /// </summary>
+    public interface TiToolInfo {
+    }
+}
