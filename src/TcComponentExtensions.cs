@@ -48,13 +48,6 @@ namespace Valdano.DradaRio.RepairInfrastructure {
                     part.SheetMetal.Unfold(anchorFace);
                     TcSpaceClaimUtils.GeoExport(file.Path, component, partThickness, renotchOptions);
 
-                    // The flat aspect is looked up again because Unfold has just created it.
-                    // Deleting it leaves the model as it was before the export.
-                    if (!compHasFlatPart) {
-                        TcSpaceClaimUtils.GetFlatAspect(part, out flatPart, out flatComponent);
-                        flatComponent.Delete();
-                    }
-
                     if (File.Exists(file.Path)) {
                         // The bytes are copied into memory because the temporary file is deleted
                         // in the finally block.
@@ -66,6 +59,15 @@ namespace Valdano.DradaRio.RepairInfrastructure {
                 TcLogger.LogMessage(exception, TeLoggingLevel.Error);
             }
             finally {
+                // The flat aspect is looked up again because Unfold has just created it. Deleting it,
+                // also when the export fails, leaves the model as it was before the export.
+                if (!compHasFlatPart) {
+                    TcSpaceClaimUtils.GetFlatAspect(part, out flatPart, out flatComponent);
+                    if (flatComponent != null) {
+                        flatComponent.Delete();
+                    }
+                }
+
                 // The temporary file is removed on every path, including when the export fails.
                 if (File.Exists(file.Path)) {
                     File.Delete(file.Path);

@@ -91,6 +91,22 @@ namespace Valdano.DradaRio.RepairInfrastructure.Tests {
         }
 
         [Fact]
+        public void BuildRemovesTheNewFlatPatternWhenTheGeoExportFails() {
+            TcTestAssembly assembly = new TcTestAssembly();
+            string temp = Environment.GetEnvironmentVariable("TMPDIR");
+            Environment.SetEnvironmentVariable("TMPDIR", Path.Combine(this.mFolder, "missing"));
+            try {
+                this.Build(assembly.SubAssembly.Components.Take(1));
+            }
+            finally {
+                Environment.SetEnvironmentVariable("TMPDIR", temp);
+            }
+
+            Assert.DoesNotContain("Bracket.geo", this.ReadPackage("Bracket").Keys);
+            Assert.Empty(assembly.Bracket.Components);
+        }
+
+        [Fact]
         public void BuildDeducesBendingAndSkipsUnknownToolListWithoutSettings() {
             string settings = Path.Combine(this.mFolder, "empty.settings");
             File.WriteAllText(settings, string.Empty);
