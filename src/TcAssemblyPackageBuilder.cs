@@ -162,10 +162,10 @@ namespace Valdano.DradaRio.RepairInfrastructure {
             // A component without raw material info produces a results section with no material
             // rather than failing.
             if (materialInfo != null) {
-                TiMaterial tierialMaterial = documentResourceFactory.CreateMaterial(materialInfo.Material.Id, materialInfo.Material.Name);
+                TiMaterial material = documentResourceFactory.CreateMaterial(materialInfo.Material.Id, materialInfo.Material.Name);
                 // The thickness is converted to meters for the document, so for example 2 becomes
                 // 0.002 if the source value is in millimeters.
-                rawMaterial = documentResourceFactory.CreateRawMaterial(materialInfo.Id, tierialMaterial, materialInfo.Thickness.ToMeter());
+                rawMaterial = documentResourceFactory.CreateRawMaterial(materialInfo.Id, material, materialInfo.Thickness.ToMeter());
             }
 
             TiToolList designToolList = GetDesignToolListObj(componentData.ToolList, documentResourceFactory);            
