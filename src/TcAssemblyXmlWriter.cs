@@ -18,7 +18,7 @@ namespace Valdano.DradaRio.RepairInfrastructure {
     /// as per the interface <see cref="TiAssemblyExplodeStandardFormat"/>
     /// </summary>
     /// <remarks>
-    /// <code>The dapper XML look like below.<br />
+    /// <code>The written XML looks like below.<br />
     /// &lt;PPSImport Version="1.1"&gt;<br />
     /// 	&lt;Parts&gt;<br />
     /// 		&lt;Part PartNo=""&gt;<br />
@@ -110,8 +110,8 @@ namespace Valdano.DradaRio.RepairInfrastructure {
         /// <param name="explodableParts">The explodable parts</param>
         protected virtual void WriteXml(XmlWriter writer, IEnumerable<SpaceClaim.Api.V16.Part> explodableParts) {
             writer.WriteStartDocument();
-            writer.WriteStartElement("PPSImport");
-            writer.WriteAttributeString("Version", "1.1");
+            writer.WriteStartElement(TcAssemblyXmlNodeNames.ASSEMBLY_ROOT);
+            writer.WriteAttributeString(TcAssemblyXmlNodeNames.VERSION, TcAssemblyXmlNodeNames.VERSION_NUMBER);
 
             this.WriteParts(writer, explodableParts);
             writer.WriteEndElement();
@@ -127,10 +127,10 @@ namespace Valdano.DradaRio.RepairInfrastructure {
         /// <param name="nameToDisplay">Name of the component part to display in the Xml.</param>
         /// <param name="explodableParts">The explodable parts</param>
         protected virtual void WritePart(XmlWriter writer, SpaceClaim.Api.V16.Part part, string nameToDisplay, IEnumerable<SpaceClaim.Api.V16.Part> explodableParts) {
-            writer.WriteStartElement("Part");
-            writer.WriteAttributeString("PartNo", nameToDisplay);
+            writer.WriteStartElement(TcAssemblyXmlNodeNames.PART);
+            writer.WriteAttributeString(TcAssemblyXmlNodeNames.PART_NUMBER, nameToDisplay);
 
-            string fileExtension = ".scdoc";
+            string fileExtension = TcAssemblyXmlNodeNames.CAD_FILE_EXT;
             // The file extension follows only the part's first component. If that component has
             // only 2D geometry, the file is referenced as a GEO.
             bool isOnly2DGeometry = TcSpaceClaimUtils.HasOnly2DGeometry(part.Components.FirstOrDefault());
@@ -138,7 +138,7 @@ namespace Valdano.DradaRio.RepairInfrastructure {
                 fileExtension = ".geo";
             }
 
-            writer.WriteElementString("CADFilename", new StringBuilder(part.DisplayName).Append(fileExtension).ToString());
+            writer.WriteElementString(TcAssemblyXmlNodeNames.CAD_FILE_NAME, new StringBuilder(part.DisplayName).Append(fileExtension).ToString());
             this.WriteWorkingPlan(writer, part, explodableParts);
             writer.WriteEndElement();
         }
@@ -150,12 +150,11 @@ namespace Valdano.DradaRio.RepairInfrastructure {
         /// <param name="sourcePart">The source part.</param>
         /// <param name="explodableParts">The explodable parts</param>
         protected virtual void WriteWorkingStep(XmlWriter writer, SpaceClaim.Api.V16.Part sourcePart, IEnumerable<SpaceClaim.Api.V16.Part> explodableParts) {
-            writer.WriteStartElement("WorkingStep");
+            writer.WriteStartElement(TcAssemblyXmlNodeNames.WORKING_STEP);
             // Each call advances the shared counter, so the numbers run 10, 20, 30 and so on
             // across the instance's lifetime and are never reset between writes.
-            string operationNumber = this.GetWorkingStepNumber().ToString();
-            writer.WriteAttributeString("OperationNo", operationNumber.ToString(CultureInfo.InvariantCulture));
-            writer.WriteElementString("Activity", GetActivityName());
+            writer.WriteAttributeString(TcAssemblyXmlNodeNames.OPERATION_NUMBER, this.GetWorkingStepNumber().ToString(CultureInfo.InvariantCulture));
+            writer.WriteElementString(TcAssemblyXmlNodeNames.ACTIVITY, GetActivityName());
             this.WriteResources(writer, sourcePart, explodableParts);
             writer.WriteEndElement();
         }
@@ -167,12 +166,12 @@ namespace Valdano.DradaRio.RepairInfrastructure {
         /// <param name="quantity">The quantity.</param>
         /// <param name="quantityUnit">The quantity unit.</param>
         protected virtual void WriteResource(XmlWriter writer, string articleNumber, string material, int quantity, string quantityUnit) {
-            writer.WriteStartElement("Resource");
-            writer.WriteElementString("ArticleNo", articleNumber);
+            writer.WriteStartElement(TcAssemblyXmlNodeNames.RESOURCE);
+            writer.WriteElementString(TcAssemblyXmlNodeNames.ARTICLE_NUMBER, articleNumber);
             // Invariant culture keeps the quantity as plain digits regardless of the machine's
             // locale.
-            writer.WriteElementString("Quantity", quantity.ToString(CultureInfo.InvariantCulture));
-            writer.WriteElementString("UnitOfQuantity", quantityUnit);
+            writer.WriteElementString(TcAssemblyXmlNodeNames.QUANTITY, quantity.ToString(CultureInfo.InvariantCulture));
+            writer.WriteElementString(TcAssemblyXmlNodeNames.QUANTITY_UNIT, quantityUnit);
             writer.WriteEndElement();
         }
 
@@ -198,7 +197,7 @@ namespace Valdano.DradaRio.RepairInfrastructure {
         /// </summary>
         /// <param name="explodableParts">The explodable parts</param>
         protected virtual void WriteParts(XmlWriter writer, IEnumerable<SpaceClaim.Api.V16.Part> explodableParts) {
-            writer.WriteStartElement("Parts");
+            writer.WriteStartElement(TcAssemblyXmlNodeNames.PARTS);
             SpaceClaim.Api.V16.Part rootPart = explodableParts.First();
             // Except also removes duplicates, and it excludes the root even if the root appears
             // again later in the list.
@@ -224,7 +223,7 @@ namespace Valdano.DradaRio.RepairInfrastructure {
             // A part with no explodable parts gets no WorkingPlan element at all, not an empty
             // one.
             if (explodableParts.Any()) {
-                writer.WriteStartElement("WorkingPlan");
+                writer.WriteStartElement(TcAssemblyXmlNodeNames.WORKING_PLAN);
                 this.WriteWorkingStep(writer, sourcePart, explodableParts);
                 writer.WriteEndElement();
             }
@@ -237,7 +236,7 @@ namespace Valdano.DradaRio.RepairInfrastructure {
         /// <param name="sourcePart">The source part.</param>
         /// <param name="explodableParts">The explodable parts</param>
         protected virtual void WriteResources(XmlWriter writer, SpaceClaim.Api.V16.Part sourcePart, IEnumerable<SpaceClaim.Api.V16.Part> explodableParts) {
-            writer.WriteStartElement("Resources");
+            writer.WriteStartElement(TcAssemblyXmlNodeNames.RESOURCES);
             foreach (SpaceClaim.Api.V16.Part child in explodableParts) {
                 // The quantity is the number of occurrences anywhere below the source part whose
                 // master matches by moniker. For example, a bracket placed four times in nested
