@@ -22,7 +22,7 @@ namespace Valdano.DradaRio.RepairInfrastructure {
             // is represented by its first component.
             var distinctComponents = TcExplodablePartsProvider.GetDistinctComponents(sourcePart);
             var distinctComponentsList = new List<SpaceClaim.Api.V16.Component>();
-            distinctComponentsList.AddRange(TcExplodablePartsProvider.GetExplodableComponents(distinctComponents).ToList());
+            distinctComponentsList.AddRange(TcExplodablePartsProvider.GetExplodableComponents(distinctComponents));
             return distinctComponentsList;
         }
 

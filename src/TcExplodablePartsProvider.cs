@@ -33,7 +33,7 @@ namespace Valdano.DradaRio.RepairInfrastructure {
         public static IEnumerable<SpaceClaim.Api.V16.Component> GetAllExplodableComponents(SpaceClaim.Api.V16.Part sourcePart, bool isToConsider2DContent = false) {
             IEnumerable<SpaceClaim.Api.V16.Component> distinctComponents = TcExplodablePartsProvider.GetDistinctComponents(sourcePart);
             var distinctComponentsList = new List<SpaceClaim.Api.V16.Component>();
-            distinctComponentsList.AddRange(TcExplodablePartsProvider.GetExplodableComponents(distinctComponents, isToConsider2DContent).ToList());
+            distinctComponentsList.AddRange(TcExplodablePartsProvider.GetExplodableComponents(distinctComponents, isToConsider2DContent));
             return distinctComponentsList;
         }
 
