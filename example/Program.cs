@@ -45,7 +45,7 @@ TcComponentRegistry.Instance.RegisterComponent(new TcTempFileFactoryProvider());
 TcComponentRegistry.Instance.RegisterComponent<TiToolUtilityFacade>(new TcToolLibrary(new TcLibraryEntry(1, "Standard"), new TcLibraryEntry(2, "Thin sheet")));
 TcLibraryEntry steel = new TcLibraryEntry(10, "S235");
 
-// Job 1: the explodable components and parts.
+// The explodable components and parts.
 TiExplodableObjProvider provider = new TcExplodableAllObjProvider();
 Console.WriteLine("Explodable components: " + string.Join(", ", provider.GetComponents(root).Select(c => c.Template.Name)));
 IEnumerable<Part> parts = provider.GetParts(root);
@@ -59,12 +59,12 @@ foreach (Component component in components) {
     Console.WriteLine("Saved " + scdocPath);
 }
 
-// Job 2: the assembly XML.
+// The assembly XML.
 string xmlPath = Path.Combine(folder, root.Name + ".xml");
 new TcAssemblyXmlWriter(File.Create(xmlPath)).Write(root, parts);
 Console.WriteLine("Wrote " + xmlPath);
 
-// Job 3: a package per component.
+// A package per component.
 Dictionary<Component, TsExplodedComponentDataProvider> data = components.ToDictionary(c => c, c => new TsExplodedComponentDataProvider {
     RawMaterialInfo = c.Template.SheetMetal != null ? new TcRawMaterialInfo((int)(c.Template.SheetMetal.Thickness * 10), steel, c.Template.SheetMetal.Thickness) : null,
     ToolList = c.Template == cover ? "Thin sheet" : "Standard"
